@@ -15,6 +15,7 @@ namespace SmartAffinity
         public Int32                Affinity;
         public bool                 SetPriority;
         public System.Diagnostics.ProcessPriorityClass Priority;
+        public String               Specials;
         public String               SlaveProcesses;
     }
 

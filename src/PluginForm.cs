@@ -92,6 +92,7 @@ namespace SmartAffinity
                 _MainFunctions.SortList();
                 _MainFunctions.UpdateProcessIndices();
 
+                tmrMain.Interval = CMainFunctions.Config[CMainFunctions.cfgSGeneral][CMainFunctions.cfgEInterval].IntValue;
                 tmrMain.Start();
 
                 // updater

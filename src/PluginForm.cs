@@ -97,7 +97,7 @@ namespace SmartAffinity
 
                 // updater
                 _Updater = new CUpdater(AppVersion, // application version 
-                                        "http://freeware.updates.example/SmartTools/Updates/SmartAffinity/",
+                                        "https://freeware.updates.example/SmartTools/Updates/SmartAffinity/",
                                         Assembly.GetExecutingAssembly().Location,
                                         "Version.txt",
                                         String.Empty,

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -92,6 +93,14 @@ namespace SmartAffinity.Tests
                 _Listener.Close();
                 File.Delete(_New);
             }
+        }
+
+        [Fact]
+        public void UpdatesAreFetchedOverHttps()
+        {
+            Start("");
+            SmartTools.CUpdater _Updater = Field<SmartTools.CUpdater>("_Updater");
+            Assert.StartsWith("https://", (string)typeof(SmartTools.CUpdater).GetField("_BaseUrl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_Updater));
         }
     }
 }

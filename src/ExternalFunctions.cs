@@ -30,7 +30,7 @@ namespace SmartAffinity
         internal UInt32 th32ParentProcessID;
         internal Int32  pcPriClassBase;
         internal UInt32 dwFlags;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
         internal String szExeFile;
     }
 
@@ -41,12 +41,12 @@ namespace SmartAffinity
         internal UInt32 th32ProcessID;  // owning process
         internal UInt32 GlblcntUsage;   // Global usage count on the module
         internal UInt32 ProccntUsage;   // Module usage count in th32ProcessID's context
-        internal Int32  modBaseAddr;    // Base address of module in th32ProcessID's context
+        internal IntPtr modBaseAddr;    // Base address of module in th32ProcessID's context
         internal UInt32 modBaseSize;    // Size in bytes of module starting at modBaseAddr
-        internal Int32  hModule;        // The hModule of this module in th32ProcessID's context
+        internal IntPtr hModule;        // The hModule of this module in th32ProcessID's context
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
         internal String szModule;       // Module name
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
         internal String szExePath;      // Module full path
     }
 }

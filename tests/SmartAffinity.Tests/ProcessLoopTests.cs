@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using Xunit;
 
 namespace SmartAffinity.Tests
@@ -107,6 +108,20 @@ namespace SmartAffinity.Tests
             Plugin.Cleanup();
             Pump(() => Instances(_Slave).Length == 0);
             Assert.False(_First.HasExited || _Second.HasExited);
+        }
+
+        [Fact]
+        public void ToolhelpEntriesHaveTheNativeLayoutWithMaxPathNames()
+        { // MODULEENTRY32 with pointer-sized base address and handle; both entries hold names of MAX_PATH (260)
+            bool _x64 = IntPtr.Size == 8;
+            Assert.Equal(_x64 ? 568 : 548, Marshal.SizeOf(typeof(ModuleEntry32)));
+            Assert.Equal(_x64 ? 304 : 288, (int)Marshal.OffsetOf(typeof(ModuleEntry32), "szExePath"));
+            Assert.Equal(_x64 ? 304 : 296, Marshal.SizeOf(typeof(ProcessEntry32)));
+            string _Name = new string('a', 259);
+            IntPtr _Buffer = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(ProcessEntry32)));
+            Marshal.StructureToPtr(new ProcessEntry32 { szExeFile = _Name }, _Buffer, false);
+            Assert.Equal(_Name, ((ProcessEntry32)Marshal.PtrToStructure(_Buffer, typeof(ProcessEntry32))).szExeFile);
+            Marshal.FreeHGlobal(_Buffer);
         }
     }
 }

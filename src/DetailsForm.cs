@@ -101,7 +101,7 @@ namespace SmartAffinity
 
 			openFileDialog1.FileName = item.Command;
 			openFileDialog1.InitialDirectory = Tools.PathOf(item.Command);
-			openFileDialog1.Multiselect = true;
+			openFileDialog1.Multiselect = false;
 			if (openFileDialog1.ShowDialog() == DialogResult.OK)
 			{
 				item.Command = openFileDialog1.FileName;

@@ -282,8 +282,8 @@ namespace SmartAffinity
 			{
 				// Builds the short code in a fixed order: "D" followed by the instance count, then
 				// "R", then "S", then "+". For example, distribute with 4 instances, reserve on
-				// and one helper gives "D4RS+". "S" and "+" are written only when the helper list
-				// has entries.
+				// and one slave process gives "D4RS+". "S" and "+" are written only when the slave
+				// list has entries.
 				return (chkDistribute.Checked ? "D" : "") +
 				       (chkDistribute.Checked ? numInstanceCount.Value.ToString() : "") +
 				       (chkReserve.Checked ? "R" : "") +
